@@ -67,12 +67,12 @@ namespace TalneVio
 
         public static CoordSysZup FromXmlFile(string filePath)
         {
-            using (var streamwriter = new StreamReader(filePath))
+            using (var streamreader = new StreamReader(filePath))
             {
                 var serializer = new XmlSerializer(typeof(CoordSysZup));
                 // Deserialize throws InvalidOperationException on malformed XML or an unknown
                 // Units name.
-                return (CoordSysZup)serializer.Deserialize(streamwriter);
+                return (CoordSysZup)serializer.Deserialize(streamreader);
             }
         }
     }
